@@ -337,8 +337,8 @@ namespace OrderQuerytool
             list = list.Replace(",,", ",");
             MessageBox.Show(list, "name");
             MessageBox.Show(Ownertext.Text, "删除名字");
-            INIFILE_Profile.SaveProfile("datafile.ini", "Option", "Owner", list);
             Remove_strName(sender, e);
+            INIFILE_Profile.SaveProfile("datafile.ini", "Option", "Owner", list);
             Load_strName(sender, e);
         }
 
