@@ -1,0 +1,20 @@
+CREATE TABLE Order_management (
+    ID int PRIMARY KEY,
+    Customercode nvarchar(50),
+    SONumber nvarchar(50),
+    CustomerOrder nvarchar(50),
+    Owner nvarchar(50),
+    ProductPN nvarchar(50),
+    Model_Name nvarchar(50),
+    Producttype nvarchar(100),
+    Orderquantity nvarchar(50),
+    orderdate nvarchar(50),
+    Deliverydate nvarchar(50),
+    LGE nvarchar(1000),
+    SW nvarchar(1000),
+    Other nvarchar(1000),
+    Orderregion nvarchar(50),
+    engineer nvarchar(50),
+    Chiptype nvarchar(50),
+    RDM nvarchar(50)
+);
