@@ -317,7 +317,7 @@ namespace Microsoft.Office.Interop.Excel
             this.left = left;
             this.bottom = bottom;
             this.right = right;
-            this.count = count > 0 ? count : (bottom - top + 1) * (right - left + 1);
+            this.count = count;
         }
 
         public Range Rows
@@ -330,9 +330,12 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(sheet, top, left, bottom, right, right - left + 1); }
         }
 
+        /// <summary>
+        /// Rows.Count and Columns.Count count rows and columns; any other range counts its cells.
+        /// </summary>
         public int Count
         {
-            get { return count; }
+            get { return count > 0 ? count : checked((bottom - top + 1) * (right - left + 1)); }
         }
 
         /// <summary>

@@ -71,6 +71,7 @@ class Session(Stream stream, string dataFolder, string schemaFolder)
             }
             Send(reply.ToArray());
         }
+        db?.Dispose();
     }
 
     byte[] ReadMessage(out byte type)
