@@ -29,11 +29,10 @@ namespace INIFILE
             foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
             {
                 string text = line.Trim();
-                int eq = text.IndexOf('=');
-                if (text.StartsWith("[") && text.EndsWith("]"))
-                    current = text.Substring(1, text.Length - 2).Trim();
-                else if (IsSame(current, section) && eq > 0 && IsSame(text.Substring(0, eq).Trim(), key))
-                    return text.Substring(eq + 1).Trim();
+                if (IsHeader(text, ref current))
+                    continue;
+                if (IsSame(current, section) && IsSame(KeyOf(text), key))
+                    return text.Substring(text.IndexOf('=') + 1).Trim();
             }
             return defaultValue;
         }
@@ -49,18 +48,16 @@ namespace INIFILE
             for (int i = 0; i < lines.Count; i++)
             {
                 string text = lines[i].Trim();
-                int eq = text.IndexOf('=');
-                if (text.StartsWith("[") && text.EndsWith("]"))
+                if (IsHeader(text, ref current))
                 {
-                    current = text.Substring(1, text.Length - 2).Trim();
                     if (IsSame(current, section))
                         sectionEnd = i + 1;
                 }
-                else if (IsSame(current, section) && eq > 0 && IsSame(text.Substring(0, eq).Trim(), key))
+                else if (IsSame(current, section) && IsSame(KeyOf(text), key))
                 {
                     lines[i] = key + "=" + value;
-                    sectionEnd = -2;
-                    break;
+                    File.WriteAllLines(path, lines, new UTF8Encoding(false));
+                    return;
                 }
                 else if (IsSame(current, section) && text != "")
                     sectionEnd = i + 1;
@@ -70,9 +67,28 @@ namespace INIFILE
                 lines.Add("[" + section + "]");
                 sectionEnd = lines.Count;
             }
-            if (sectionEnd >= 0)
-                lines.Insert(sectionEnd, key + "=" + value);
+            lines.Insert(sectionEnd, key + "=" + value);
             File.WriteAllLines(path, lines, new UTF8Encoding(false));
+        }
+
+        /// <summary>
+        /// A "[section]" line sets the current section.
+        /// </summary>
+        private static bool IsHeader(string text, ref string current)
+        {
+            if (!text.StartsWith("[") || !text.EndsWith("]"))
+                return false;
+            current = text.Substring(1, text.Length - 2).Trim();
+            return true;
+        }
+
+        /// <summary>
+        /// The key of a "key=value" line, null for any other line.
+        /// </summary>
+        private static string KeyOf(string text)
+        {
+            int eq = text.IndexOf('=');
+            return eq > 0 ? text.Substring(0, eq).Trim() : null;
         }
 
         private static bool IsSame(string a, string b)
