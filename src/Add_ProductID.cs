@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Configuration;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -64,7 +65,7 @@ namespace OrderQuerytool
         {
 
             string strSql = @"select * from " + m_TableName;
-            string strConn = "server=db-server.example;user=sa;pwd=<password>;Database=" + Databasename;
+            string strConn = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection con = Sql_Database.Database.CreateConnection(strConn);
             con.Open();
@@ -88,8 +89,11 @@ namespace OrderQuerytool
 
 
             // The new Number is the current row count plus one. For example, with 10 rows it
-            // becomes 11. The analysis loop relies on Numbers running 1 to Count.
+            // becomes 11. The analysis loop relies on Numbers running 1 to Count, so when a row
+            // deleted earlier left that Number in use, it steps down to the gap.
             int DBRow = ds.Tables[m_TableName].Rows.Count + 1;
+            while (ds.Tables[m_TableName].Select("Number = " + DBRow).Length > 0)
+                DBRow--;
             raw["Number"] = DBRow;
 
             ds.Tables[m_TableName].Rows.Add(raw);
@@ -107,8 +111,8 @@ namespace OrderQuerytool
             catch (SqlException ae)
             {
                 
-                    // When the insert is rejected, Number shows the old row count again. For
-                    // example, it goes back to 10.
+                    // When the insert is rejected, Number steps back by one from the value tried.
+                    // For example, it goes back from 11 to 10.
                     DBRow--;
                     Number.Text = DBRow.ToString();
                     System.Windows.Forms.MessageBox.Show("增加失败，数据已存在！", "注意");
@@ -127,7 +131,7 @@ namespace OrderQuerytool
         /// </summary>
         private void btnSavedata_Click(bool Message_Box,object sender, EventArgs e)
         {
-            string strSql = @"server=db-server.example;user=sa;pwd=<password>;Database=" + Databasename;
+            string strSql = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection sqlcon = Sql_Database.Database.CreateConnection(strSql);
             sqlcon = Sql_Database.Database.CreateConnection(strSql);
@@ -150,9 +154,10 @@ namespace OrderQuerytool
             try
             {
                 da.Fill(ds, m_TableName);
-                // Only the first matching row is changed. An empty result makes Rows[0] throw, and
-                // the catch reports this only when Message_Box is true.
-                ds.Tables[m_TableName].Rows[0]["Number"]    = (string)Number.Text.Trim();
+                // Only the first matching row is changed, and its Number is shown, not rewritten.
+                // An empty result makes Rows[0] throw, and the catch reports this only when
+                // Message_Box is true.
+                Number.Text = ds.Tables[m_TableName].Rows[0]["Number"].ToString();
                 ds.Tables[m_TableName].Rows[0]["Country"]   = Country.Text.Trim();
                 ds.Tables[m_TableName].Rows[0]["product_type"]  = product_type.Text;
                 ds.Tables[m_TableName].Rows[0]["TV_Brand"]  = TV_Brand.Text.Trim();
@@ -171,6 +176,7 @@ namespace OrderQuerytool
             }
             catch (Exception ae)
             {
+                sqlcon.Close();
                 if(Message_Box) System.Windows.Forms.MessageBox.Show(ae.Message, "保存失败！");
             }
         }
@@ -281,7 +287,7 @@ namespace OrderQuerytool
         private int TableName_Rows_Count_Click(object sender, EventArgs e)
         {
             string strSql = @"select * from " + m_TableName;
-            string strConn = "server=db-server.example;user=sa;pwd=<password>;Database=" + Databasename;
+            string strConn = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection con = Sql_Database.Database.CreateConnection(strConn);
             con.Open();
@@ -305,7 +311,7 @@ namespace OrderQuerytool
             string strConnection = null;
 
             strTableName = "product_ID";
-            strConnection = "server=db-server.example;user=sa;pwd=<password>;Database=areaoption";
+            strConnection = ConfigurationManager.ConnectionStrings["areaoption"].ConnectionString;
             
             con = Sql_Database.Database.CreateConnection(strConnection);
 
@@ -395,9 +401,12 @@ namespace OrderQuerytool
         {
             string strborder = product_ID.Text;
             string[] sArray = strborder.Split('_');
-            // The code is split on '_' and needs at least six parts, or indexing throws. For
-            // "A_B_C_D_E_11", the maker is B, the brand is C, the country is D, the year is E, and
-            // the type is "WEE 2.0 FHD/HD". Any sixth part not listed below gives "xx".
+            // The code is split on '_' and needs at least six parts; a shorter or empty code is
+            // left underived. For "A_B_C_D_E_11", the maker is B, the brand is C, the country is
+            // D, the year is E, and the type is "WEE 2.0 FHD/HD". Any sixth part not listed below
+            // gives "xx".
+            if (sArray.Length < 6)
+                return;
             switch (sArray[5])
             {
                 case "00":
@@ -442,9 +451,8 @@ namespace OrderQuerytool
             int err_item = 0;
             string error = null;
 
-            // Numbers are assumed to run from 1 to the row count. Each incomplete row is
-            // re-derived and saved. A product_ID with fewer than six '_' parts throws and ends the
-            // whole check.
+            // Numbers are assumed to run from 1 to the row count. Each incomplete or missing row is
+            // listed, and each incomplete row with a six-part product_ID is re-derived and saved.
             for (int i = 1; i <= Count; i++)
             {
                 // The boxes are cleared first so values from the previous row cannot make a

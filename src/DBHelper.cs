@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -5,7 +6,7 @@ namespace OrderQuerytool
 {
     public class DBHelper
     {
-        public const string config = "server=db.example;database=Order-management;uid=sa;pwd=<DB_PASSWORD>;integrated security=false";
+        public static readonly string config = ConfigurationManager.ConnectionStrings["DBHelper"].ConnectionString;
 
         /// <summary>
         /// 执行SQL语句,返回DataTable对象
@@ -86,11 +87,10 @@ namespace OrderQuerytool
         public static SqlDataReader ExecuteReader(string procname, params SqlParameter[] par)
         {
             SqlConnection mycon = new SqlConnection(config);
-            // CommandType is left at Text, so despite the parameter name the string is run as a
-            // SQL batch; a bare procedure name still executes, but parameters are only bound when
-            // the command type is StoredProcedure.
+            // The name is called as a stored procedure, with the parameters as its arguments.
             using (SqlCommand mycom = new SqlCommand(procname, mycon))
             {
+                mycom.CommandType = CommandType.StoredProcedure;
                 if (par != null && par.Length > 0)
                 {
                     mycom.Parameters.AddRange(par);
@@ -102,8 +102,17 @@ namespace OrderQuerytool
                 // CommandBehavior.CloseConnection ties the connection's life to the returned
                 // reader: the caller must dispose or close the reader, or the connection stays
                 // open. The connection is deliberately not in a using block, since disposing it
-                // here would close the reader before it is read.
-                return mycom.ExecuteReader(CommandBehavior.CloseConnection);
+                // here would close the reader before it is read, so it is closed here only when
+                // the call fails.
+                try
+                {
+                    return mycom.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    mycon.Close();
+                    throw;
+                }
             }
         }
 

@@ -58,9 +58,13 @@ namespace OrderQuerytool
                 return columnCount;
             }
 
+            /// <summary>
+            /// Moves to a fresh row, so the next AddCell starts again in the first column.
+            /// </summary>
             public void AddRow()
             {
                 lastRow++;
+                lastCol = 0;
             }
 
             /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -36,7 +37,7 @@ namespace OrderQuerytool
                 dataGridView1.DataSource = DBHelper.ExecuteTable("select * from " + EngineerTableName() + " where engineer=@engineer",
                     new SqlParameter("@engineer", EngineercomboBox.Text));
 
-                string strConn = "server=db-server.example;user=sa;pwd=<password>;Database=areaoption";
+                string strConn = ConfigurationManager.ConnectionStrings["areaoption"].ConnectionString;
                 SqlDataAdapter da = new SqlDataAdapter("select * from product_ID", Sql_Database.Database.CreateConnection(strConn));
                 DataTable dt = new DataTable();
                 da.Fill(dt);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
+using System.Configuration;
 using INIFILE;
 
 namespace OrderQuerytool
@@ -75,7 +76,7 @@ namespace OrderQuerytool
         {
             string m_selStr = "select * from " + m_TableName;
 
-            string str = "server=db.example;user=sa;pwd=<password>;Database=" + Databasename;
+            string str = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
             SqlConnection conOne = Sql_Database.Database.CreateConnection(str);
 
             conOne.Open();
@@ -123,6 +124,10 @@ namespace OrderQuerytool
                 // gives team 0 and so "00121".
                 row["ID"] = EngineerteamName().ToString() + (ds.Tables[m_TableName].Rows.Count + 1).ToString("D4");
             }
+            // A row deleted earlier can leave that ID in use, so the ID steps down to the nearest
+            // free one: with IDs 1, 2 and 4 stored, the count gives 4 and the new ID becomes 3.
+            while (ds.Tables[m_TableName].Select("ID = " + row["ID"]).Length > 0)
+                row["ID"] = Convert.ToInt32(row["ID"]) - 1;
 
             ds.Tables[m_TableName].Rows.Add(row);
             try
@@ -144,7 +149,7 @@ namespace OrderQuerytool
         // 修改数据
         private void btnSavedata_Click(object sender, EventArgs e)
         {
-            string str = "server=db.example;user=sa;pwd=<password>;Database=" + Databasename;
+            string str = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection conOne = Sql_Database.Database.CreateConnection(str);
             conOne = Sql_Database.Database.CreateConnection(str);
@@ -189,6 +194,7 @@ namespace OrderQuerytool
                 ds.Tables[m_TableName].Rows[0]["SW"] = (SWtext.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Other"] = (Othertext.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Chiptype"] = (Chiptype.Text).Trim();
+                ds.Tables[m_TableName].Rows[0]["RDM"] = (RDM.Text).Trim();
 
                 // Only the first row returned for this SO number is changed and written back.
                 sqlDap.Update(ds, m_TableName);
@@ -197,6 +203,7 @@ namespace OrderQuerytool
             }
             catch (Exception ex)
             {
+                conOne.Close();
                 MessageBox.Show(ex.Message, "保存失败！");
             }
 
@@ -330,10 +337,9 @@ namespace OrderQuerytool
             string list = INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner");
             string[] Srt_List;
             Srt_List = list.Split(new[] { "," }, StringSplitOptions.None);
-            // The comma-led form is removed first so that a name in the middle takes its separator
-            // with it. The bare replace then catches a name at the start of the list.
-            list =list.Replace("," + Ownertext.Text, "");
-            list = list.Replace(Ownertext.Text, "");
+            // Only stored names equal to the typed one are dropped, so a longer name that holds it
+            // stays whole, and an empty box removes just the blank entries.
+            list = string.Join(",", Srt_List.Where(name => name != Ownertext.Text));
             list = list.Replace(",,", ",");
             MessageBox.Show(list, "name");
             MessageBox.Show(Ownertext.Text, "删除名字");

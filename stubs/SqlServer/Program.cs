@@ -158,15 +158,14 @@ class Session(Stream stream, string dataFolder, string schemaFolder)
     }
 
     // An RPC: sp_executesql (procedure 10) with the statement, its declarations and the parameters.
+    // Any other procedure is handed to SQLite as EXEC, which it refuses, since SQLite has none.
     void RunRpc(byte[] body, BinaryWriter w)
     {
         BinaryReader r = new BinaryReader(new MemoryStream(body), Encoding.Unicode);
         r.BaseStream.Position = AllHeaders(body);
         ushort nameLength = r.ReadUInt16();
-        if (nameLength == 0xFFFF)
-            r.ReadUInt16();
-        else
-            r.ReadBytes(nameLength * 2);
+        string procedure = nameLength == 0xFFFF ? (r.ReadUInt16() == 10 ? "sp_executesql" : "")
+            : Encoding.Unicode.GetString(r.ReadBytes(nameLength * 2));
         r.ReadUInt16();
         List<KeyValuePair<string, object>> parameters = [];
         while (r.BaseStream.Position < body.Length)
@@ -175,7 +174,10 @@ class Session(Stream stream, string dataFolder, string schemaFolder)
             r.ReadByte();
             parameters.Add(new(name, ReadValue(r)));
         }
-        Execute((string)parameters[0].Value, parameters.Skip(2).ToList(), true, w);
+        if (procedure.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+            Execute((string)parameters[0].Value, parameters.Skip(2).ToList(), true, w);
+        else
+            Execute("EXEC " + procedure, [], true, w);
     }
 
     static object ReadValue(BinaryReader r)

@@ -106,10 +106,12 @@ namespace OrderQuerytool.Tests
             Assert.Contains(grid.Rows.Cast<DataRow>(), r => (string)r["SONumber"] == "SO-SAVE");
             Assert.Equal(",新业务", INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner"));
 
-            // A row already stored under the next ID makes the save repeat an ID.
+            // A row already stored under the next ID, as after a deletion, makes the save step down
+            // to the free ID below it.
             DBHelper.ExecuteNonQuery("insert into Order_management (ID, SONumber) values (@ID, 'SO-TAKEN')", new SqlParameter("@ID", count + 3));
             shown = Dialogs.Run(() => Dialogs.Menu(form, "保存ToolStripMenuItem1").PerformClick());
-            Assert.StartsWith("注意: 数据已存在！", shown.Single());
+            Assert.Equal(new[] { "提示: 保存成功!" }, shown);
+            Assert.Equal("SO-SAVE", Order(count + 2)["SONumber"]);
             Assert.Equal("SO-TAKEN", Order(count + 3)["SONumber"]);
         }
 
@@ -131,11 +133,13 @@ namespace OrderQuerytool.Tests
         {
             DBHelper.ExecuteNonQuery("insert into Order_management (ID, SONumber, Customercode) values (90010, 'SO-MOD', 'old')");
             add form = OpenOrder("new", "SO-MOD", "");
+            Dialogs.Find<TextBox>(form, "RDM").Text = "RDM-2";
 
             var shown = Dialogs.Run(() => Dialogs.Menu(form, "修改ToolStripMenuItem").PerformClick());
 
             Assert.Equal(new[] { ": 修改成功！" }, shown);
             Assert.Equal("new", Order(90010)["Customercode"]);
+            Assert.Equal("RDM-2", Order(90010)["RDM"]);
 
             Dialogs.Find<TextBox>(form, "SONumbertext").Text = "SO-NOT-STORED";
             shown = Dialogs.Run(() => Dialogs.Menu(form, "修改ToolStripMenuItem").PerformClick());
@@ -161,10 +165,37 @@ namespace OrderQuerytool.Tests
             Assert.Equal("2023", row["Year"]);
             Assert.EndsWith("---A_Maker_Brand_CN_2023_11  修改 !!!", File.ReadAllLines(log).Last());
 
+            // A Number left in the box from another entry doesn't renumber the stored row.
+            form.Number.Text = "0";
             shown = Dialogs.Run(() => Dialogs.Menu(form, "保存ToolStripMenuItem1").PerformClick());
             Assert.Equal(new[] { "注意: 增加失败，数据已存在！" }, shown);
             Assert.Equal((count + 1).ToString(), form.Number.Text);
             Assert.Equal(count + 1, Products("select * from product_ID").Rows.Count);
+            Assert.Equal(count + 1, Products("select * from product_ID where product_ID='A_Maker_Brand_CN_2023_11'").Rows[0]["Number"]);
+        }
+
+        [Fact]
+        public void ShortProductIdIsSavedUnderivedAndADeletedNumberIsReused()
+        {
+            int count = Products("select * from product_ID").Rows.Count;
+            Add_ProductID form = OpenProduct("SHORT_1");
+            Assert.Equal(new[] { "提示: 保存成功!" }, Dialogs.Run(() => Dialogs.Menu(form, "保存ToolStripMenuItem1").PerformClick()));
+            Dialogs.Find<TextBox>(form, "product_ID").Text = "SHORT_2";
+            Dialogs.Run(() => Dialogs.Menu(form, "保存ToolStripMenuItem1").PerformClick());
+            DataRow row = Products("select * from product_ID where product_ID='SHORT_1'").Rows[0];
+            Assert.Equal(count + 1, row["Number"]);
+            Assert.Equal("", row["product_type"]);
+
+            using (SqlConnection con = Sql_Database.Database.CreateConnection(ProductDb))
+            {
+                con.Open();
+                new SqlCommand("delete from product_ID where product_ID='SHORT_1'", con).ExecuteNonQuery();
+            }
+            Dialogs.Find<TextBox>(form, "product_ID").Text = "SHORT_3";
+            Dialogs.Run(() => Dialogs.Menu(form, "保存ToolStripMenuItem1").PerformClick());
+
+            Assert.Equal(count + 1, Products("select * from product_ID where product_ID='SHORT_3'").Rows[0]["Number"]);
+            Assert.Equal(count + 2, Products("select * from product_ID where product_ID='SHORT_2'").Rows[0]["Number"]);
         }
 
         [Fact]
@@ -192,12 +223,17 @@ namespace OrderQuerytool.Tests
                 SqlCommand insert = new SqlCommand("insert into product_ID (Number, product_ID, Country) values (@Number, 'B_Maker2_Brand2_US_2021_10', 'US')", con);
                 insert.Parameters.AddWithValue("@Number", number);
                 insert.ExecuteNonQuery();
+                // A complete row two Numbers on leaves a gap, as a deletion does.
+                insert = new SqlCommand("insert into product_ID values (@Number, 'C_M_B_CN_2020_00', 'WEE 1.0 UHD', 'B', 'M', 'CN', '2020')", con);
+                insert.Parameters.AddWithValue("@Number", number + 2);
+                insert.ExecuteNonQuery();
             }
             Add_ProductID form = OpenProduct("");
 
             var shown = Dialogs.Run(() => Dialogs.Menu(form, "分析toolStripMenuItem1").PerformClick());
 
-            Assert.Matches("^注意以下数据欠缺,数量：\\d+: (\\d+,)*" + number + ",$", shown.Single());
+            Products("delete from product_ID where product_ID='C_M_B_CN_2020_00'");
+            Assert.Matches("^注意以下数据欠缺,数量：\\d+: (\\d+,)*" + number + "," + (number + 1) + ",$", shown.Single());
             DataRow row = Products("select * from product_ID where Number=@Number", new SqlParameter("@Number", number)).Rows[0];
             Assert.Equal("WEE 2.0 UHD", row["product_type"]);
             Assert.Equal("Brand2", row["TV_Brand"]);
@@ -245,7 +281,8 @@ namespace OrderQuerytool.Tests
             Assert.Equal(90030, set.Tables[0].Rows[0]["ID"]);
             Assert.Equal("SO-H", set.Tables[1].Rows[0]["SONumber"]);
 
-            using (SqlDataReader reader = DBHelper.ExecuteReader("select ID, SONumber from Order_management where ID=90030"))
+            using (SqlDataReader reader = DBHelper.ExecuteReader("sp_executesql", new SqlParameter("@stmt", "select ID, SONumber from Order_management where ID=@ID"),
+                new SqlParameter("@params", "@ID int"), new SqlParameter("@ID", 90030)))
             {
                 Assert.True(reader.Read());
                 Assert.Equal("SO-H", reader.GetString(1));

@@ -60,6 +60,24 @@ namespace OrderQuerytool.Tests
         }
 
         [Fact]
+        public void AddedRowsAreFilledFromTheFirstColumn()
+        {
+            MSExcel excel = new MSExcel(path);
+            CreateOrders(excel);
+            MSExcel.MSSheet sheet = new MSExcel.MSSheet(excel.GetWorksheet("工程师甲"));
+            foreach (string so in new[] { "SO-2", "SO-3" })
+            {
+                sheet.AddRow();
+                sheet.AddCell(so.Substring(3));
+                sheet.AddCell(so);
+            }
+
+            Assert.Equal("SO-2", sheet.Read(3, 2));
+            Assert.Equal("3", sheet.Read(4, 1));
+            Assert.Equal("SO-3", sheet.Read(4, 2));
+        }
+
+        [Fact]
         public void AddedWorksheetIsKeptInTheFile()
         {
             MSExcel excel = new MSExcel(path);

@@ -67,18 +67,23 @@ namespace OrderQuerytool.Tests
         [Fact]
         public void RemoveButtonCutsTheNameFromTheOwnerList()
         {
-            File.WriteAllText(dataFile, "[Option]\nOwner=张三,李四,王五\n");
+            File.WriteAllText(dataFile, "[Option]\nOwner=张三,李四,王五,李四四\n");
             add form = new add();
             form.Show();
             ComboBox owner = Dialogs.Find<ComboBox>(form, "Ownertext");
-            Assert.Equal(new[] { "张三", "李四", "王五" }, owner.Items.Cast<string>());
+            Assert.Equal(new[] { "张三", "李四", "王五", "李四四" }, owner.Items.Cast<string>());
 
             owner.Text = "李四";
             var shown = Dialogs.Run(() => Dialogs.Find<Button>(form, "Remove_Name").PerformClick());
 
-            Assert.Equal(new[] { "name: 张三,王五", "删除名字: 李四" }, shown);
-            Assert.Equal("张三,王五", INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner"));
-            Assert.Equal(new[] { "张三", "王五" }, owner.Items.Cast<string>());
+            Assert.Equal(new[] { "name: 张三,王五,李四四", "删除名字: 李四" }, shown);
+            Assert.Equal("张三,王五,李四四", INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner"));
+            Assert.Equal(new[] { "张三", "王五", "李四四" }, owner.Items.Cast<string>());
+
+            // With the box empty there is no name to cut, and the list stays.
+            owner.Text = "";
+            Dialogs.Run(() => Dialogs.Find<Button>(form, "Remove_Name").PerformClick());
+            Assert.Equal("张三,王五,李四四", INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner"));
         }
 
         [Fact]
