@@ -232,7 +232,11 @@ namespace OrderQuerytool.Tests
 
             var shown = Dialogs.Run(() => Dialogs.Menu(form, "分析toolStripMenuItem1").PerformClick());
 
-            Products("delete from product_ID where product_ID='C_M_B_CN_2020_00'");
+            using (SqlConnection con = Sql_Database.Database.CreateConnection(ProductDb))
+            {
+                con.Open();
+                new SqlCommand("delete from product_ID where product_ID='C_M_B_CN_2020_00'", con).ExecuteNonQuery();
+            }
             Assert.Matches("^注意以下数据欠缺,数量：\\d+: (\\d+,)*" + number + "," + (number + 1) + ",$", shown.Single());
             DataRow row = Products("select * from product_ID where Number=@Number", new SqlParameter("@Number", number)).Rows[0];
             Assert.Equal("WEE 2.0 UHD", row["product_type"]);
