@@ -74,16 +74,16 @@ namespace OrderQuerytool
             DataSet ds = new DataSet();
             da.Fill(ds, m_TableName);
 
-            DataRow raw = ds.Tables[m_TableName].NewRow();
+            DataRow row = ds.Tables[m_TableName].NewRow();
            
 
 
-            raw["product_ID"] = product_ID.Text;
-            raw["product_type"] = product_type.Text;
-            raw["TV_Brand"] = TV_Brand.Text;
-            raw["TV_Manufacturer"] = TV_Manufacturer.Text;
-            raw["Country"] = Country.Text;
-            raw["Year"] = year.Text;
+            row["product_ID"] = product_ID.Text;
+            row["product_type"] = product_type.Text;
+            row["TV_Brand"] = TV_Brand.Text;
+            row["TV_Manufacturer"] = TV_Manufacturer.Text;
+            row["Country"] = Country.Text;
+            row["Year"] = year.Text;
 
 
 
@@ -94,9 +94,9 @@ namespace OrderQuerytool
             int DBRow = ds.Tables[m_TableName].Rows.Count + 1;
             while (ds.Tables[m_TableName].Select("Number = " + DBRow).Length > 0)
                 DBRow--;
-            raw["Number"] = DBRow;
+            row["Number"] = DBRow;
 
-            ds.Tables[m_TableName].Rows.Add(raw);
+            ds.Tables[m_TableName].Rows.Add(row);
             try
             {
                 // Number is shown before Update so the user sees the value that was tried, even if
@@ -131,10 +131,10 @@ namespace OrderQuerytool
         /// </summary>
         private void btnSavedata_Click(bool Message_Box,object sender, EventArgs e)
         {
-            string strSql = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
+            string strConn = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
-            SqlConnection sqlcon = Sql_Database.Database.CreateConnection(strSql);
-            sqlcon = Sql_Database.Database.CreateConnection(strSql);
+            SqlConnection sqlcon = Sql_Database.Database.CreateConnection(strConn);
+            sqlcon = Sql_Database.Database.CreateConnection(strConn);
 
             try
             {
@@ -399,8 +399,8 @@ namespace OrderQuerytool
         // 按product ID 里面的信息做修改
         private void product_ID_Click(object sender, EventArgs e)
         {
-            string strborder = product_ID.Text;
-            string[] sArray = strborder.Split('_');
+            string strProductID = product_ID.Text;
+            string[] sArray = strProductID.Split('_');
             // The code is split on '_' and needs at least six parts; a shorter or empty code is
             // left underived. For "A_B_C_D_E_11", the maker is B, the brand is C, the country is
             // D, the year is E, and the type is "WEE 2.0 FHD/HD". Any sixth part not listed below

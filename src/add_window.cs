@@ -273,13 +273,13 @@ namespace OrderQuerytool
         private void Load_strName(object sender, EventArgs e)
         {
             string list = INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner");
-            string[] Srt_List;
+            string[] Str_List;
             // StringSplitOptions.None keeps empty pieces, so an empty or comma-ended list adds a
             // blank item to the dropdown.
-            Srt_List = list.Split(new[]{","}, StringSplitOptions.None); 
-            for (int i = 0; i < Srt_List.Length; i++)
+            Str_List = list.Split(new[]{","}, StringSplitOptions.None); 
+            for (int i = 0; i < Str_List.Length; i++)
             { 
-                Ownertext.Items.Add(Srt_List[i]);
+                Ownertext.Items.Add(Str_List[i]);
             }
         }
         /// <summary>
@@ -289,11 +289,11 @@ namespace OrderQuerytool
         private void Remove_strName(object sender, EventArgs e)
         {
             string list = INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner");
-            string[] Srt_List;
-            Srt_List = list.Split(new[] { "," }, StringSplitOptions.None);
-            for (int i = 0; i < Srt_List.Length; i++)
+            string[] Str_List;
+            Str_List = list.Split(new[] { "," }, StringSplitOptions.None);
+            for (int i = 0; i < Str_List.Length; i++)
             {
-                Ownertext.Items.Remove(Srt_List[i]);
+                Ownertext.Items.Remove(Str_List[i]);
             }
         }
         private void Add_strName_Click(object sender, EventArgs e)
@@ -301,14 +301,14 @@ namespace OrderQuerytool
             if (string.IsNullOrEmpty(Ownertext.Text))
                 return;
             string list = INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner");
-            string[] Srt_List;
-            Srt_List = list.Split(new[] { "," }, StringSplitOptions.None);
+            string[] Str_List;
+            Str_List = list.Split(new[] { "," }, StringSplitOptions.None);
             bool isadd = true;
             // After the loop isadd is true only if the typed name equals one stored entry. An
             // empty list splits into a single empty piece, so any typed name counts as new.
-            for (int i = 0; i < Srt_List.Length; i++)
+            for (int i = 0; i < Str_List.Length; i++)
             {
-                if (Ownertext.Text == Srt_List[i])
+                if (Ownertext.Text == Str_List[i])
                 {
                     isadd = true;
                     break;
@@ -335,11 +335,11 @@ namespace OrderQuerytool
         private void Remove_Name_Click(object sender, EventArgs e)
         {
             string list = INIFILE_Profile.LoadProfile("datafile.ini", "Option", "Owner");
-            string[] Srt_List;
-            Srt_List = list.Split(new[] { "," }, StringSplitOptions.None);
+            string[] Str_List;
+            Str_List = list.Split(new[] { "," }, StringSplitOptions.None);
             // Only stored names equal to the typed one are dropped, so a longer name that holds it
             // stays whole, and an empty box removes just the blank entries.
-            list = string.Join(",", Srt_List.Where(name => name != Ownertext.Text));
+            list = string.Join(",", Str_List.Where(name => name != Ownertext.Text));
             list = list.Replace(",,", ",");
             MessageBox.Show(list, "name");
             MessageBox.Show(Ownertext.Text, "删除名字");
