@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Configuration;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Sql_Database;
@@ -108,7 +107,7 @@ namespace OrderQuerytool
                 System.Windows.Forms.MessageBox.Show("保存成功!", "提示", MessageBoxButtons.OK);
             }
 
-            catch (SqlException ae)
+            catch (SqlException)
             {
                 
                     // When the insert is rejected, Number steps back by one from the value tried.
@@ -134,13 +133,12 @@ namespace OrderQuerytool
             string strConn = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection sqlcon = Sql_Database.Database.CreateConnection(strConn);
-            sqlcon = Sql_Database.Database.CreateConnection(strConn);
 
             try
             {
                 sqlcon.Open();
             }
-            catch (Exception ae)
+            catch (Exception)
             {
                 if (Message_Box) System.Windows.Forms.MessageBox.Show("网络不通！", "Error");
                 return;
@@ -307,13 +305,7 @@ namespace OrderQuerytool
         /// </summary>
         private bool TableName_Click(int Number)
         {
-            string strTableName = null;
-            string strConnection = null;
-
-            strTableName = "product_ID";
-            strConnection = ConfigurationManager.ConnectionStrings["areaoption"].ConnectionString;
-            
-            con = Sql_Database.Database.CreateConnection(strConnection);
+            con = Sql_Database.Database.CreateConnection(ConfigurationManager.ConnectionStrings[Databasename].ConnectionString);
 
 
             if (string.IsNullOrEmpty(con.ToString()))
@@ -326,14 +318,13 @@ namespace OrderQuerytool
             {
                 con.Open();
             }
-            catch (Exception ae)
+            catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show("网络不通！", "Error");
                 return false;
             }
             {
-                StringBuilder strSql = new StringBuilder("select * from " + strTableName + " where Number=" + Number.ToString());
-                SqlDataAdapter sda = new SqlDataAdapter(strSql.ToString(), con);
+                SqlDataAdapter sda = new SqlDataAdapter("select * from " + m_TableName + " where Number=" + Number, con);
                 dtReader = sda.SelectCommand.ExecuteReader();
                 while (dtReader.Read())
                 {

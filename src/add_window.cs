@@ -152,7 +152,6 @@ namespace OrderQuerytool
             string str = ConfigurationManager.ConnectionStrings[Databasename].ConnectionString;
 
             SqlConnection conOne = Sql_Database.Database.CreateConnection(str);
-            conOne = Sql_Database.Database.CreateConnection(str);
             try
             {
                 conOne.Open();
@@ -184,7 +183,7 @@ namespace OrderQuerytool
                 ds.Tables[m_TableName].Rows[0]["ProductPN"] = (ProductPNtext.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Producttype"] = (Producttypetext.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Orderquantity"] = (Orderquantitytext.Text).Trim();
-                ds.Tables[m_TableName].Rows[0]["orderdate"] = (dateTimePicker1.Text).Trim(); ;
+                ds.Tables[m_TableName].Rows[0]["orderdate"] = (dateTimePicker1.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Deliverydate"] = (Deliverydate.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Model_Name"] = (Model_Name.Text).Trim();
                 ds.Tables[m_TableName].Rows[0]["Orderregion"] = (Orderregiontext.Text).Trim();
