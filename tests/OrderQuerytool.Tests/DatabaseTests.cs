@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -14,7 +15,7 @@ namespace OrderQuerytool.Tests
     /// </summary>
     public class DatabaseTests : IDisposable
     {
-        private const string ProductDb = "server=db-server.example;user=sa;pwd=<password>;Database=areaoption";
+        private static readonly string ProductDb = ConfigurationManager.ConnectionStrings["areaoption"].ConnectionString;
         private readonly OrderQuerytool main;
 
         public DatabaseTests()
